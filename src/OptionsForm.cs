@@ -84,7 +84,7 @@ namespace EvviRex.FXEditor
                 case FsVersion.FSX:
                     optFSX.Checked = true;
                     break;
-                case FsVersion.P3D:
+                case FsVersion.P3Dv1:
                     optP3Dv1.Checked = true;
                     break;
                 case FsVersion.P3Dv2:
@@ -150,7 +150,7 @@ namespace EvviRex.FXEditor
 
             if (optP3Dv1.Checked)
             {
-                FsUtilsSettingsWrapper.PreferredFsVersion = FsVersion.P3D;
+                FsUtilsSettingsWrapper.PreferredFsVersion = FsVersion.P3Dv1;
             }
 
             if (optP3Dv2.Checked)
