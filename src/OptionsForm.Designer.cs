@@ -533,6 +533,7 @@ namespace EvviRex.FXEditor
             this.Name = "OptionsForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Options";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OptionsForm_FormClosing);
             this.grpFSVersions.ResumeLayout(false);
             this.grpFSVersions.PerformLayout();
             this.grpPreview.ResumeLayout(false);

@@ -61,6 +61,10 @@ namespace EvviRex.FXEditor
             {
                 txtP3Dv5.Text = FsUtilsSettingsWrapper.P3Dv5Path;
             }
+            if (Directory.Exists(FsUtilsSettingsWrapper.P3Dv6Path))
+            {
+                txtP3Dv6.Text = FsUtilsSettingsWrapper.P3Dv6Path;
+            }
 
             // The enabled flags are stored apart from the paths, so a version can be enabled while
             // its box is empty. AreSettingsValid then flags it, because an empty path is not an
@@ -74,6 +78,7 @@ namespace EvviRex.FXEditor
             chkP3Dv3.Checked = settings.P3Dv3_Enabled;
             chkP3Dv4.Checked = settings.P3Dv4_Enabled;
             chkP3Dv5.Checked = settings.P3Dv5_Enabled;
+            chkP3Dv6.Checked = settings.P3Dv6_Enabled;
 
             // A preferred version with no matching case leaves every radio button unchecked.
             switch (FsUtilsSettingsWrapper.PreferredFsVersion)
@@ -122,6 +127,7 @@ namespace EvviRex.FXEditor
                 P3Dv3_Enabled = chkP3Dv3.Checked,
                 P3Dv4_Enabled = chkP3Dv4.Checked,
                 P3Dv5_Enabled = chkP3Dv5.Checked,
+                P3Dv6_Enabled = chkP3Dv6.Checked,
             };
             settings.Save();
 
@@ -135,6 +141,7 @@ namespace EvviRex.FXEditor
             FsUtilsSettingsWrapper.P3Dv3Path = txtP3Dv3.Text;
             FsUtilsSettingsWrapper.P3Dv4Path = txtP3Dv4.Text;
             FsUtilsSettingsWrapper.P3Dv5Path = txtP3Dv5.Text;
+            FsUtilsSettingsWrapper.P3Dv6Path = txtP3Dv6.Text;
 
             // The radio buttons share one group box, so at most one is checked. If none is
             // checked, the preferred version keeps its previous value.
@@ -262,6 +269,16 @@ namespace EvviRex.FXEditor
             else
             {
                 txtP3Dv5.ForeColor = System.Drawing.Color.Black;
+            }
+
+            if (chkP3Dv6.Checked && !Directory.Exists(txtP3Dv6.Text))
+            {
+                txtP3Dv6.ForeColor = System.Drawing.Color.Red;
+                success = false;
+            }
+            else
+            {
+                txtP3Dv6.ForeColor = System.Drawing.Color.Black;
             }
 
             return success;
