@@ -147,10 +147,6 @@ namespace DigitalRune.Windows.TextEditor.GUI
         }
 
         /// <summary>The caret's character offset in the text.</summary>
-        public int Offset
-        {
-            get => _textBox.SelectionStart;
-            set => _textBox.SelectionStart = value;
-        }
+        public int Offset => _textBox.SelectionStart;
     }
 }

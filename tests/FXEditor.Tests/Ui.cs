@@ -43,8 +43,12 @@ namespace EvviRex.FXEditor.Tests
             timer.Start();
         }
 
-        public static Control Find(Control parent, Func<Control, bool> match) =>
-            parent.Controls.Cast<Control>().First(match);
+        /// <summary>Types the path into a file dialog's name box and presses its Open or Save button.</summary>
+        public static void AnswerFileDialog(Form dialog, string path)
+        {
+            dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dialog.Controls.OfType<Button>().First(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+        }
 
         public static string Lines(params string[] lines) => string.Join(Environment.NewLine, lines);
 
