@@ -39,14 +39,15 @@ namespace EvviRex.Utils.FS
         /// </summary>
         public static void AutoDetectSettings()
         {
-            Fs2004Path = Detect(Fs2004Path, @"SOFTWARE\Microsoft\Microsoft Games\Flight Simulator\9.0", "EXE Path");
-            FsxPath = Detect(FsxPath, @"SOFTWARE\Microsoft\Microsoft Games\Flight Simulator\10.0", "SetupPath");
-            P3DPath = Detect(P3DPath, @"SOFTWARE\LockheedMartin\Prepar3D", "SetupPath");
-            P3Dv2Path = Detect(P3Dv2Path, @"SOFTWARE\Lockheed Martin\Prepar3D v2", "SetupPath");
-            P3Dv3Path = Detect(P3Dv3Path, @"SOFTWARE\Lockheed Martin\Prepar3D v3", "SetupPath");
-            P3Dv4Path = Detect(P3Dv4Path, @"SOFTWARE\Lockheed Martin\Prepar3D v4", "SetupPath");
-            P3Dv5Path = Detect(P3Dv5Path, @"SOFTWARE\Lockheed Martin\Prepar3D v5", "SetupPath");
-            P3Dv6Path = Detect(P3Dv6Path, @"SOFTWARE\Lockheed Martin\Prepar3D v6", "SetupPath");
+            Settings.Fs2004Path = Detect(Settings.Fs2004Path, @"SOFTWARE\Microsoft\Microsoft Games\Flight Simulator\9.0", "EXE Path");
+            Settings.FsxPath = Detect(Settings.FsxPath, @"SOFTWARE\Microsoft\Microsoft Games\Flight Simulator\10.0", "SetupPath");
+            Settings.P3DPath = Detect(Settings.P3DPath, @"SOFTWARE\LockheedMartin\Prepar3D", "SetupPath");
+            Settings.P3Dv2Path = Detect(Settings.P3Dv2Path, @"SOFTWARE\Lockheed Martin\Prepar3D v2", "SetupPath");
+            Settings.P3Dv3Path = Detect(Settings.P3Dv3Path, @"SOFTWARE\Lockheed Martin\Prepar3D v3", "SetupPath");
+            Settings.P3Dv4Path = Detect(Settings.P3Dv4Path, @"SOFTWARE\Lockheed Martin\Prepar3D v4", "SetupPath");
+            Settings.P3Dv5Path = Detect(Settings.P3Dv5Path, @"SOFTWARE\Lockheed Martin\Prepar3D v5", "SetupPath");
+            Settings.P3Dv6Path = Detect(Settings.P3Dv6Path, @"SOFTWARE\Lockheed Martin\Prepar3D v6", "SetupPath");
+            Settings.Save();
         }
 
         private static string Detect(string path, string key, string valueName)
