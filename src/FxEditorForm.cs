@@ -87,10 +87,10 @@ namespace EvviRex.FXEditor
             cmbGroundUp.Items.Add(Axis.Y);
             cmbGroundUp.Items.Add(Axis.Z);
 
-            // Items must be added before the selection is set. The selection change runs
-            // cmbGroundUp_SelectedIndexChanged with the offset's current value.
-            cmbGroundUp.SelectedItem = Renderer3DSettingsWrapper.GroundUp;
+            // Items must be added before the selection is set, and the offset filled before it:
+            // the selection change runs cmbGroundUp_SelectedIndexChanged with the offset's value.
             txtGroundOffset.Text = Renderer3DSettingsWrapper.GroundOffset.ToString();
+            cmbGroundUp.SelectedItem = Renderer3DSettingsWrapper.GroundUp;
 
             cmdGrid.Checked = Renderer3DSettingsWrapper.ShowGrid;
             cmdGround.Checked = Renderer3DSettingsWrapper.ShowGround;
@@ -247,7 +247,7 @@ namespace EvviRex.FXEditor
             }
 
             if (Directory.Exists(path))
-                openFx.InitialDirectory = path + "\\effects";
+                openFx.InitialDirectory = Path.Combine(path, "effects");
         }
 
         private void cmdRestartEffect_Click(object sender, EventArgs e)

@@ -269,6 +269,17 @@ namespace EvviRex.FXEditor.Tests
         }
 
         [Fact]
+        public void TheStoredGroundOffsetIsKeptAtTheNextStart()
+        {
+            Item<ToolStripNumericUpDown>("txtGroundOffset").Value = 3m;
+            Form.Close();
+            _form = null;
+
+            Assert.Equal(3m, Item<ToolStripNumericUpDown>("txtGroundOffset").Value);
+            Assert.Equal(3, Renderer3DSettingsWrapper.GroundOffset);
+        }
+
+        [Fact]
         public void TheModeListHoldsTheEnabledVersionsAndTheChosenOneSetsTheOpenFolder()
         {
             string fsx = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
@@ -288,7 +299,7 @@ namespace EvviRex.FXEditor.Tests
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 typeof(FxEditorForm).GetMethod("SetInitialDirectory", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { dialog });
-                Assert.Equal(p3d + "\\effects", dialog.InitialDirectory);
+                Assert.Equal(Path.Combine(p3d, "effects"), dialog.InitialDirectory);
             }
         }
 
