@@ -143,11 +143,14 @@ namespace EvviRex.FXEditor
         }
 
         /// <summary>
-        /// The temp file gets a random name in the system temp folder. It is saved with the temp
-        /// flag so that _currentFx and the title stay unchanged.
+        /// The temp file gets a random name in the system temp folder; the one of an earlier load
+        /// is deleted first. It is saved with the temp flag so that _currentFx and the title stay
+        /// unchanged.
         /// </summary>
         private void CreateTempFxFile()
         {
+            if (_tempFx != null && File.Exists(_tempFx))
+                File.Delete(_tempFx);
             _tempFx = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             SaveFxFile(_tempFx, true); // save the tempfile with the temp flag set
         }
