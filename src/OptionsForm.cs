@@ -289,15 +289,17 @@ namespace EvviRex.FXEditor
         /// </summary>
         private static void SelectFolder(TextBox textBox, string description, string initialFolder)
         {
-            var folderForm = new FolderBrowserDialog
+            using (var folderForm = new FolderBrowserDialog
             {
                 Description = description,
                 SelectedPath = initialFolder
-            };
-            var result = folderForm.ShowDialog();
-            if (result == DialogResult.OK)
+            })
             {
-                textBox.Text = folderForm.SelectedPath;
+                var result = folderForm.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    textBox.Text = folderForm.SelectedPath;
+                }
             }
         }
 
@@ -341,23 +343,27 @@ namespace EvviRex.FXEditor
         /// </summary>
         private void colBackgroundDay_Click(object sender, EventArgs e)
         {
-            ColorDialog cf = new ColorDialog();
-            cf.Color = colBackgroundDay.BackColor;
-            var result = cf.ShowDialog();
-            if (result == DialogResult.OK)
+            using (ColorDialog cf = new ColorDialog())
             {
-                colBackgroundDay.BackColor = cf.Color;
+                cf.Color = colBackgroundDay.BackColor;
+                var result = cf.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    colBackgroundDay.BackColor = cf.Color;
+                }
             }
         }
 
         private void colBackgroundNight_Click(object sender, EventArgs e)
         {
-            ColorDialog cf = new ColorDialog();
-            cf.Color = colBackgroundNight.BackColor;
-            var result = cf.ShowDialog();
-            if (result == DialogResult.OK)
+            using (ColorDialog cf = new ColorDialog())
             {
-                colBackgroundNight.BackColor = cf.Color;
+                cf.Color = colBackgroundNight.BackColor;
+                var result = cf.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    colBackgroundNight.BackColor = cf.Color;
+                }
             }
         }
 
@@ -393,12 +399,14 @@ namespace EvviRex.FXEditor
 
         private void colPlane_Click(object sender, EventArgs e)
         {
-            ColorDialog cf = new ColorDialog();
-            cf.Color = colPlane.BackColor;
-            var result = cf.ShowDialog();
-            if (result == DialogResult.OK)
+            using (ColorDialog cf = new ColorDialog())
             {
-                colPlane.BackColor = cf.Color;
+                cf.Color = colPlane.BackColor;
+                var result = cf.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    colPlane.BackColor = cf.Color;
+                }
             }
         }
 
