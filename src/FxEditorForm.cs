@@ -47,7 +47,7 @@ namespace EvviRex.FXEditor
         private SplitContainer splitContainer1;
         private Timer tmStartupLoad;
         private ToolStrip toolStrip1;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton cmdSaveAs;
         private ToolStripLabel toolStripLabel1;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator toolStripSeparator2;
@@ -353,7 +353,7 @@ namespace EvviRex.FXEditor
         /// _tempFx is not reset here, so later edits still go to the temp file of the previously
         /// loaded effect.
         /// </summary>
-        public void cmdNew_ButtonClick(object sender, EventArgs e)
+        public void cmdNew_Click(object sender, EventArgs e)
         {
             fxEdit.Text = "";
             fxEdit.Refresh();
@@ -544,7 +544,7 @@ namespace EvviRex.FXEditor
         /// The offset is limited to -100..100 with two decimals. Both ground handlers send the axis
         /// and the offset together.
         /// </summary>
-        private void txtGroundOffset_TextChanged(object sender, EventArgs e)
+        private void txtGroundOffset_ValueChanged(object sender, EventArgs e)
         {
             fxPreview.SetGroundParameters((Axis)cmbGroundUp.SelectedItem, Convert.ToDouble(txtGroundOffset.Value));
         }
@@ -572,7 +572,7 @@ namespace EvviRex.FXEditor
             cmdNew = new ToolStripButton();
             cmdOpen = new ToolStripSplitButton();
             cmdSave = new ToolStripButton();
-            toolStripButton1 = new ToolStripButton();
+            cmdSaveAs = new ToolStripButton();
             toolStripSeparator2 = new ToolStripSeparator();
             cmdRestartEffect = new ToolStripButton();
             toolStripSeparator6 = new ToolStripSeparator();
@@ -640,7 +640,7 @@ namespace EvviRex.FXEditor
             //
             toolStrip1.Items.AddRange(new ToolStripItem[]
             {
-                cmdNew, cmdOpen, cmdSave, toolStripButton1, toolStripSeparator2, cmdRestartEffect, toolStripSeparator6,
+                cmdNew, cmdOpen, cmdSave, cmdSaveAs, toolStripSeparator2, cmdRestartEffect, toolStripSeparator6,
                 cmdAddTemplate, cmdRemoveEmitter, toolStripSeparator1, cmdMuteSound, cmdFade, toolStripSeparator3,
                 cmdGrid, cmdGround, cmbGroundUp, txtGroundOffset, cmdDay, cmdNight, toolStripSeparator4,
                 toolStripLabel1, cmbMode, toolStripSeparator5, cmdOptions
@@ -658,7 +658,7 @@ namespace EvviRex.FXEditor
             cmdNew.Name = "cmdNew";
             cmdNew.Size = new Size(51, 22);
             cmdNew.Text = "New";
-            cmdNew.Click += new EventHandler(cmdNew_ButtonClick);
+            cmdNew.Click += new EventHandler(cmdNew_Click);
             //
             // cmdOpen
             //
@@ -679,14 +679,14 @@ namespace EvviRex.FXEditor
             cmdSave.Text = "Save";
             cmdSave.Click += new EventHandler(cmdSave_Click);
             //
-            // toolStripButton1
+            // cmdSaveAs
             //
-            toolStripButton1.Image = (Image)resources.GetObject("toolStripButton1.Image");
-            toolStripButton1.ImageTransparentColor = Color.Magenta;
-            toolStripButton1.Name = "toolStripButton1";
-            toolStripButton1.Size = new Size(65, 22);
-            toolStripButton1.Text = "Save as";
-            toolStripButton1.Click += new EventHandler(cmdSaveAs_Click);
+            cmdSaveAs.Image = (Image)resources.GetObject("cmdSaveAs.Image");
+            cmdSaveAs.ImageTransparentColor = Color.Magenta;
+            cmdSaveAs.Name = "cmdSaveAs";
+            cmdSaveAs.Size = new Size(65, 22);
+            cmdSaveAs.Text = "Save as";
+            cmdSaveAs.Click += new EventHandler(cmdSaveAs_Click);
             //
             // toolStripSeparator2
             //
@@ -792,7 +792,7 @@ namespace EvviRex.FXEditor
             txtGroundOffset.NumericUpDownControl.Minimum = new decimal(-100);
             txtGroundOffset.NumericUpDownControl.Maximum = new decimal(100);
             txtGroundOffset.NumericUpDownControl.DecimalPlaces = 2;
-            txtGroundOffset.ValueChanged += new EventHandler(txtGroundOffset_TextChanged);
+            txtGroundOffset.ValueChanged += new EventHandler(txtGroundOffset_ValueChanged);
             //
             // cmdDay
             //
