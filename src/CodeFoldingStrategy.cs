@@ -24,56 +24,56 @@ namespace EvviRex.FXEditor
         private void ScanFolds(IDocument document, string start, string end, string end2 = "")
         {
             string str = document.GetText(0, document.TextLength).ToLower();
-            int indexOf = str.IndexOf(start.ToLower());
+            int startIndex = str.IndexOf(start.ToLower());
             int foldLength = 0;
 
-            while (indexOf != -1)
+            while (startIndex != -1)
             {
                 // Search from one past the header so a block whose closing tag equals its own tag,
                 // such as emitters, does not end on itself.
-                int end_index = str.IndexOf(end.ToLower(), indexOf + 1);
-                int end2_index = -1;
+                int endIndex = str.IndexOf(end.ToLower(), startIndex + 1);
+                int end2Index = -1;
 
                 if (end2.Length > 0)
                 {
-                    end2_index = str.IndexOf(end2.ToLower(), indexOf + 1);
+                    end2Index = str.IndexOf(end2.ToLower(), startIndex + 1);
                 }
 
-                if (end_index != -1 || end2_index != -1)
+                if (endIndex != -1 || end2Index != -1)
                 {
-                    if (end2_index == -1)
+                    if (end2Index == -1)
                     {
                         // The fold stops just before the closing header; a header at 10 with the
                         // next at 50 gives length 39.
-                        foldLength = end_index - indexOf - 1;
+                        foldLength = endIndex - startIndex - 1;
                     }
-                    else if (end_index == -1)
+                    else if (endIndex == -1)
                     {
-                        foldLength = end2_index - indexOf - 1;
+                        foldLength = end2Index - startIndex - 1;
                     }
                     else
                     {
-                        foldLength = Math.Min(end_index, end2_index) - indexOf - 1;
+                        foldLength = Math.Min(endIndex, end2Index) - startIndex - 1;
                     }
                 }
                 else
                 {
                     // With no closing header, the section runs to the end of the document.
-                    foldLength = document.TextLength - indexOf;
+                    foldLength = document.TextLength - startIndex;
                 }
 
-                folds.Add(new Fold(document, indexOf, foldLength, start + "]", false));
-                indexOf += foldLength + 1;
+                folds.Add(new Fold(document, startIndex, foldLength, start + "]", false));
+                startIndex += foldLength + 1;
 
                 // A fold that reaches the end leaves the index at TextLength + 1, past the string,
                 // where IndexOf would throw.
-                if (indexOf > str.Length)
+                if (startIndex > str.Length)
                 {
-                    indexOf = -1;
+                    startIndex = -1;
                 }
                 else
                 {
-                    indexOf = str.IndexOf(start.ToLower(), indexOf);
+                    startIndex = str.IndexOf(start.ToLower(), startIndex);
                 }
                 
             }

@@ -124,13 +124,13 @@ namespace EvviRex.FXEditor
 
             // Lines are rejoined with Environment.NewLine, so text that uses other line endings is
             // treated as one line and its tags are not renumbered.
-            var new_Text = string.Empty;
+            var newText = string.Empty;
             foreach (var line in lines)
             {
-                new_Text += line + Environment.NewLine;
+                newText += line + Environment.NewLine;
             }
 
-            FXText = new_Text.Trim();
+            FXText = newText.Trim();
         }
 
         /// <summary>

@@ -295,8 +295,7 @@ namespace EvviRex.FXEditor
                 SelectedPath = initialFolder
             })
             {
-                var result = folderForm.ShowDialog();
-                if (result == DialogResult.OK)
+                if (folderForm.ShowDialog() == DialogResult.OK)
                 {
                     textBox.Text = folderForm.SelectedPath;
                 }
@@ -346,8 +345,7 @@ namespace EvviRex.FXEditor
             using (ColorDialog cf = new ColorDialog())
             {
                 cf.Color = colBackgroundDay.BackColor;
-                var result = cf.ShowDialog();
-                if (result == DialogResult.OK)
+                if (cf.ShowDialog() == DialogResult.OK)
                 {
                     colBackgroundDay.BackColor = cf.Color;
                 }
@@ -359,8 +357,7 @@ namespace EvviRex.FXEditor
             using (ColorDialog cf = new ColorDialog())
             {
                 cf.Color = colBackgroundNight.BackColor;
-                var result = cf.ShowDialog();
-                if (result == DialogResult.OK)
+                if (cf.ShowDialog() == DialogResult.OK)
                 {
                     colBackgroundNight.BackColor = cf.Color;
                 }
@@ -402,8 +399,7 @@ namespace EvviRex.FXEditor
             using (ColorDialog cf = new ColorDialog())
             {
                 cf.Color = colPlane.BackColor;
-                var result = cf.ShowDialog();
-                if (result == DialogResult.OK)
+                if (cf.ShowDialog() == DialogResult.OK)
                 {
                     colPlane.BackColor = cf.Color;
                 }
